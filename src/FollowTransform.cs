@@ -19,5 +19,13 @@ public class FollowTransform : MonoBehaviour {
 		if(faceForward) thisTransform.forward = targetTransform.forward;
 	}
 	
+	public virtual void StopRotation() {
+		faceForward = false;
+	}
+	
+	public virtual void StrtRotation() {
+		faceForward = true;
+	}
+	
 	public virtual void Main() {}
 }
