@@ -1,5 +1,6 @@
 using UnityEngine;
 using Xunit;
+using static Game;
 
 // One test for each job of shared/JOBS.md, numbered as there.
 public class JobTests : Scene {
@@ -9,7 +10,7 @@ public class JobTests : Scene {
 		GameObject counter = Obj("FruitCount", V(0, 0, 0));
 		counter.AddComponent<GUIText>();
 		FruitCount count = counter.AddComponent<FruitCount>();
-		GameObject apple = Box(Obj("apple", V(0, 1, 0)));
+		GameObject apple = Box(Obj("apple", V(0, 1, 0)), V(1, 1, 1));
 		apple.AddComponent<Rigidbody>();
 		apple.AddComponent<AppleScript>();
 		Host.Run(0.5f);
@@ -97,7 +98,7 @@ public class JobTests : Scene {
 		FollowTransform cam = Obj("GameCamera", V(0, 0, 0)).AddComponent<FollowTransform>();
 		cam.targetTransform = GameObject.Find("CamPivot").transform;
 		cam.faceForward = true;
-		Box(Obj("zone", V(0, 1, 0))).AddComponent<StopRotation>().GetComponent<Collider>().size = V(1, 40, 1);
+		Box(Obj("zone", V(0, 1, 0)), V(1, 40, 1)).AddComponent<StopRotation>();
 		Host.Frame(0.02f);
 		Assert.False(cam.faceForward);
 		nick.SendMessage("doJump");
@@ -111,16 +112,16 @@ public class JobTests : Scene {
 
 	[Fact]
 	public void Job21_LevelCompleteSavesFruitsAndShowsLoadScreen () {
-		Scenes("1", "LoadScreen", "LevelComplete");
+		Scenes();
 		GameObject nick = Nick(V(0, 0, 0));
 		Obj("FruitCount", V(0, 0, 0)).AddComponent<FruitCount>().count = 2;
-		Box(Obj("end", V(0, 1, 0))).AddComponent<LevelComplete>();
+		Box(Obj("end", V(0, 1, 0)), V(1, 1, 1)).AddComponent<LevelComplete>();
 		Host.Run(1);
 		Assert.Equal(2, PlayerPrefs.GetInt("AppleCount"));
 		Assert.True(nick.GetComponent<Animation>().IsPlaying("Level"));
 		Assert.True(nick.transform.position.y > 20);
 		Host.Run(2.02f);
 		Assert.Equal("LevelComplete", PlayerPrefs.GetString("CurrentLevel"));
-		Assert.Equal(1, Application.loadedLevel);
+		Assert.Equal(2, Application.loadedLevel);
 	}
 }
