@@ -241,6 +241,20 @@ public class JobTests : Scene {
 		Assert.Equal(dropped, rider.transform.position);
 	}
 
+	// Nick dies touching the enemy; attacking it instead stops its AI, knocks it along his forward
+	// and removes it 3 s later.
+	static void KillsOrIsKnockedAway (GameObject nick, MonoBehaviour ai) {
+		nick.transform.position = ai.transform.position;
+		Host.Run(0.04f);
+		Assert.True(nick.GetComponent<gravity>().dead);
+		nick.SendMessage("doHit");
+		Host.Frame(0.02f);
+		Assert.False(ai.enabled);
+		Assert.True(ai.rigidbody.velocity.z > 300);
+		Host.Run(3);
+		Assert.DoesNotContain(ai.gameObject, Host.objects);
+	}
+
 	[Fact]
 	public void Job15_EnemyLoopsItsWaypointsAndKillsOrIsKnockedAway () {
 		GameObject nick = Nick(V(0, 0, 0));
@@ -264,15 +278,7 @@ public class JobTests : Scene {
 		Host.Run(2.6f);
 		Assert.True(donkey.transform.rigidbody.velocity.z < -2.9f);
 		Assert.True(donkey.transform.forward.z < -0.99f);
-		nick.transform.position = donkey.transform.position;
-		Host.Run(0.04f);
-		Assert.True(nick.GetComponent<gravity>().dead);
-		nick.SendMessage("doHit");
-		Host.Frame(0.02f);
-		Assert.False(donkey.GetComponent<NPC_Enemy_AI>().enabled);
-		Assert.True(donkey.transform.rigidbody.velocity.z > 300);
-		Host.Run(3);
-		Assert.Null(GameObject.Find("donkey"));
+		KillsOrIsKnockedAway(nick, donkey.GetComponent<NPC_Enemy_AI>());
 	}
 
 	[Fact]
@@ -292,15 +298,7 @@ public class JobTests : Scene {
 		Host.Run(1);
 		Assert.Equal(V(0, 12, -4), ai.rigidbody.velocity);
 		Assert.Equal(V(0, 0, -1), duck.transform.forward);
-		nick.transform.position = duck.transform.position;
-		Host.Run(0.04f);
-		Assert.True(nick.GetComponent<gravity>().dead);
-		nick.SendMessage("doHit");
-		Host.Frame(0.02f);
-		Assert.False(ai.enabled);
-		Assert.True(ai.rigidbody.velocity.z > 300);
-		Host.Run(3);
-		Assert.Null(GameObject.Find("duck"));
+		KillsOrIsKnockedAway(nick, ai);
 	}
 
 	[Fact]

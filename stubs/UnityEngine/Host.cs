@@ -87,12 +87,12 @@ namespace UnityEngine {
 		static IEnumerable<MonoBehaviour> Behaviours (List<GameObject> live) {
 			foreach (GameObject o in live)
 				foreach (Component c in o.components.ToArray())
-					if (c is MonoBehaviour && ((MonoBehaviour)c).enabled && !o.destroyed) yield return (MonoBehaviour)c;
+					if (c is MonoBehaviour && ((MonoBehaviour)c).enabled) yield return (MonoBehaviour)c;
 		}
 
 		internal static IEnumerable<Collider> Colliders () {
 			foreach (GameObject o in objects)
-				if (o.active && !o.destroyed)
+				if (o.active)
 					foreach (Component c in o.components)
 						if (c is Collider) yield return (Collider)c;
 		}

@@ -51,7 +51,7 @@ namespace UnityEngine {
 		}
 
 		public static GameObject Find (string name) {
-			return Host.objects.Find(o => o.active && !o.destroyed && o.name == name);
+			return Host.objects.Find(o => o.active && o.name == name);
 		}
 
 		public T AddComponent<T> () where T : Component, new() {
