@@ -13,10 +13,10 @@ public class DeathTrigger : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Touching this trigger kills the player through the same respawn path as a fall.
+	/// While enabled, touching this trigger kills the player through the same respawn path as a fall.
 	/// </summary>
 	public virtual void OnTriggerEnter(Collider col) {
-		if(col.tag == "Nick"){
+		if(enabled && col.tag == "Nick"){
 			GameObject.Find("Nick").SendMessage("DeathByFall");	
 		}
 	}

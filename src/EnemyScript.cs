@@ -13,7 +13,8 @@ public class EnemyScript : MonoBehaviour {
 	// Update is called once per frame
 	public virtual void Update () {
 		// Contact without an attack kills the player. With an attack, the enemy's AI is disabled,
-		// it is knocked along the player's forward, and it is removed after 3 s.
+		// it is knocked along the player's forward, and it is removed after 3 s; once hit, it no
+		// longer kills.
 		if(entered == true){
 			if(((gravity)GameObject.Find("Nick").GetComponent(typeof(gravity))).hit ==true)
 			{
@@ -22,7 +23,7 @@ public class EnemyScript : MonoBehaviour {
 				rigidbody.AddForce(GameObject.Find("Nick").transform.forward * pushPower);	
 				Destroy(gameObject,3);
 			}
-			else{
+			else if(!hitted){
 		    	GameObject.Find("Nick").SendMessage("DeathByFall");
 			}
 	    

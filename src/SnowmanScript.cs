@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// While Nick is inside the trigger, the snowman is knocked away if gravity.hit is true that frame,
-/// and otherwise Nick dies. The hit path needs a Duck_AI component and a rigidbody on this object.
+/// and otherwise Nick dies, unless it was hit before. The hit path needs a Duck_AI component
+/// and a rigidbody on this object.
 /// </summary>
 [System.Serializable]
 public class SnowmanScript : MonoBehaviour {
@@ -37,9 +38,9 @@ public class SnowmanScript : MonoBehaviour {
 				// The force is added again every frame that Nick stays inside with hit true.
 				Destroy(gameObject, 3);
 
-			}else{
+			}else if(!hitted){
 
-				//if not hit then use the Nick's DeathByFall function.
+				//if not hit now or before then use the Nick's DeathByFall function.
 				GameObject.Find("Nick").SendMessage("DeathByFall");
 			}
 		}

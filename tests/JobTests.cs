@@ -242,7 +242,7 @@ public class JobTests : Scene {
 	}
 
 	// Nick dies touching the enemy; attacking it instead stops its AI, knocks it along his forward
-	// and removes it 3 s later.
+	// and removes it 3 s later. Once hit, touching it after the attack no longer kills.
 	static void KillsOrIsKnockedAway (GameObject nick, MonoBehaviour ai) {
 		nick.transform.position = ai.transform.position;
 		Host.Run(0.04f);
@@ -251,7 +251,12 @@ public class JobTests : Scene {
 		Host.Frame(0.02f);
 		Assert.False(ai.enabled);
 		Assert.True(ai.rigidbody.velocity.z > 300);
-		Host.Run(3);
+		Host.Run(1.1f);
+		ai.rigidbody.velocity = V(0, 0, 0);
+		nick.transform.position = ai.transform.position;
+		Host.Run(0.04f);
+		Assert.False(nick.GetComponent<gravity>().dead);
+		Host.Run(2);
 		Assert.DoesNotContain(ai.gameObject, Host.objects);
 	}
 

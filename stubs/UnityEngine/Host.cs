@@ -97,7 +97,7 @@ namespace UnityEngine {
 						if (c is Collider) yield return (Collider)c;
 		}
 
-		// OnTriggerEnter and OnTriggerExit go to the enabled behaviours of both objects.
+		// OnTriggerEnter and OnTriggerExit go to the behaviours of both objects, disabled ones too.
 		static void Triggers () {
 			var now = new HashSet<KeyValuePair<Collider, Collider>>();
 			List<Collider> all = new List<Collider>(Colliders());
@@ -106,14 +106,10 @@ namespace UnityEngine {
 					if (a != b && a.gameObject != b.gameObject && (a.isTrigger || b.isTrigger) && a.Overlaps(b))
 						now.Add(new KeyValuePair<Collider, Collider>(a, b));
 			foreach (var p in now)
-				if (!touching.Contains(p)) Call(Enabled(p.Key), "OnTriggerEnter", p.Value);
+				if (!touching.Contains(p)) Call(p.Key.gameObject.components, "OnTriggerEnter", p.Value);
 			foreach (var p in touching)
-				if (!now.Contains(p) && all.Contains(p.Key) && all.Contains(p.Value)) Call(Enabled(p.Key), "OnTriggerExit", p.Value);
+				if (!now.Contains(p) && all.Contains(p.Key) && all.Contains(p.Value)) Call(p.Key.gameObject.components, "OnTriggerExit", p.Value);
 			touching = now;
-		}
-
-		static List<Component> Enabled (Collider c) {
-			return c.gameObject.components.FindAll(b => b is MonoBehaviour && ((MonoBehaviour)b).enabled);
 		}
 
 		// Calls the method on each behaviour that has it; an IEnumerator result runs as a coroutine.
