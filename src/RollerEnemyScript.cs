@@ -14,13 +14,8 @@ public class RollerEnemyScript : MonoBehaviour {
 	//Called every frame
 	public virtual void  Update (){
 
-		//to avoid error
-		bool op = new bool();
-		// op is always true, so entered == op is the same test as entered.
-		op = true;
-
 		//check if Nick is on top first and eneter loop else don't eneter
-		if(entered == op){
+		if(entered == true){
 
 			//use the DeathByFall function in the gravity script
 			GameObject.Find("Nick").SendMessage("DeathByFall");

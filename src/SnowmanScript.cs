@@ -16,16 +16,11 @@ public class SnowmanScript : MonoBehaviour {
 	//Called every frame
 	public virtual void  Update (){
 
-		//variable to avoid error
-		bool op = new bool();
-		// op is always true, so each == op is the same test as the value alone.
-		op = true;
-
 		//check if Nick is on top of the prefab
-		if(entered == op){
+		if(entered == true){
 
 			//check if Nick is hitting the prefab
-			if(GameObject.Find("Nick").GetComponent<gravity>().hit == op){
+			if(GameObject.Find("Nick").GetComponent<gravity>().hit == true){
 
 				//set hitted to true to not go to else part of the loop while trigger col OnTriggerEnter
 				hitted = true;
