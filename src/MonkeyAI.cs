@@ -15,9 +15,7 @@ public class MonkeyAI : MonoBehaviour {
 	
 	public AudioClip monk;
 	public MonkeyAI () {
-		float intT = 0.5f;
-		// Casting 0.5 to int truncates it, so throwTime starts as 0 seconds.
-		throwTime = ((int)(intT));
+		throwTime = 0;
 		waitingTime = 1;
 		pushPower = 2000f;
 	}
