@@ -15,7 +15,7 @@ public class Duck_AI : MonoBehaviour {
 	}
 
 	public virtual void Start (){
-		StartCoroutine_Auto(DoJump());
+		StartCoroutine(DoJump());
 	}	
 
 	/// <summary>

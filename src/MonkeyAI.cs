@@ -21,7 +21,7 @@ public class MonkeyAI : MonoBehaviour {
 	}
 
 	public virtual void Start () {
-		StartCoroutine_Auto(WaitForIt());
+		StartCoroutine(WaitForIt());
 	}	
 	
 	/// <summary>
@@ -34,7 +34,7 @@ public class MonkeyAI : MonoBehaviour {
 		animation["Throw"].speed = 0.5f;	
 		yield return new WaitForSeconds(waitingTime);
 		
-		StartCoroutine_Auto(Throwit());
+		StartCoroutine(Throwit());
 		
 		
 	}

@@ -92,7 +92,6 @@ namespace UnityEngine {
 
 		// The coroutine runs at once up to its first yield; Host runs the rest frame by frame.
 		public void StartCoroutine (IEnumerator routine) { Host.Step(new Host.Routine { owner = this, body = routine }); }
-		public void StartCoroutine_Auto (IEnumerator routine) { StartCoroutine(routine); }
 	}
 
 	// Positions are world positions; moving a transform moves its children by as much.
