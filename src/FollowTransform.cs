@@ -23,7 +23,7 @@ public class FollowTransform : MonoBehaviour {
 		faceForward = false;
 	}
 	
-	public virtual void StrtRotation() {
+	public virtual void StartRotation() {
 		faceForward = true;
 	}
 	

@@ -20,7 +20,7 @@ public class StopRotation : MonoBehaviour {
 	public virtual void OnTriggerExit(Collider other) {
 		if(other.tag == "Nick")
 		{
-			GameObject.Find("GameCamera").SendMessage("StrtRotation");
+			GameObject.Find("GameCamera").SendMessage("StartRotation");
 			((CamPivot)GameObject.Find("CamPivot").GetComponent(typeof(CamPivot))).jumper = false;
 		}
 	}
