@@ -19,8 +19,8 @@ public class CrateAI : MonoBehaviour {
 			// below.
 			Destroy(gameObject);
 			CreatFruits();
-			GameObject breaK = (GameObject)Instantiate(breakFire, transform.position, Quaternion.identity);
-			Destroy(breaK, 0.5f);
+			GameObject breakPart = (GameObject)Instantiate(breakFire, transform.position, Quaternion.identity);
+			Destroy(breakPart, 0.5f);
 			
 		
 		}
